@@ -226,7 +226,7 @@ namespace DrawLogistic
 			g.DrawLine(p, xpos(-5), ypos(1), xpos(-4), ypos(1));
 
 			s = "Normal distribution";
-			f = new Font("ＭＳ ゴシック", (int)(ypos(0) - ypos(0.05)), GraphicsUnit.Pixel);
+			f = new Font("ＭＳ ゴシック", ypos(0) - ypos(0.05), GraphicsUnit.Pixel);
 			b = new SolidBrush(Color.Black);
 			size = g.MeasureString(s, f);
 			g.DrawString(s, f, b, xpos(-3.9), (float)(ypos(1) - size.Height / 2.0));
